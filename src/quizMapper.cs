@@ -11,6 +11,7 @@ namespace BelveNia.Dapper
         {
             Table("quiz");
             Map(f => f.id).Column("id").Key(KeyType.Assigned);
+            Map(f => f.quiz_name).Column("quiz_name");
             Map(f => f.question).Column("question");
             Map(f => f.choice1).Column("choice1");
             Map(f => f.choice2).Column("choice2");
