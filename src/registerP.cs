@@ -3,7 +3,7 @@ using System;
 namespace BelveNia.Dapper
 {
     /// <summary>
-    /// Candidate profile mapped to personal_data by ResgisterPMapper.
+    /// Candidate profile mapped to personal_data by RegisterPMapper.
     /// </summary>
     public class registerP
     {

@@ -5,9 +5,9 @@ namespace BelveNia.Dapper
     /// <summary>
     /// Maps registerP onto personal_data; only the listed properties take part in generated SQL.
     /// </summary>
-    class ResgisterPMapper : ClassMapper<registerP>
+    class RegisterPMapper : ClassMapper<registerP>
     {
-        public ResgisterPMapper()
+        public RegisterPMapper()
         {
             Table("personal_data");
             // id, email and phone are all Assigned keys, so updates and deletes match on all three
